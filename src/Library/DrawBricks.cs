@@ -6,6 +6,7 @@ namespace NezBomber.Library
     [Serializable]
     public class DrawBricks
     {
+        [NonSerialized]
         Random random = new Random();
 
         private List<int> _bricksToDraw = new List<int>();
