@@ -22,8 +22,7 @@ namespace NezBomber.Library
             // 3 and only 1 counts.
             for (int i = 0; i < 260; i++)
             {
-                int ran = random.Next(0, 4);
-                if (ran == 1)
+                if (random.Next(0, 4) == 1)
                     bricksToDraw.Add(1);
                 else
                     bricksToDraw.Add(0);
@@ -32,11 +31,9 @@ namespace NezBomber.Library
             // loops must keep 260 entries.
             for (int i = 0; i < 260; i++)
             {
-                int ran = random.Next(0, 2);
-                if (ran == 1)
+                if (random.Next(0, 2) == 1)
                 {
-                    int ranCol = random.Next(0, 7);
-                    collectables.Add(ranCol);
+                    collectables.Add(random.Next(0, 7));
                 }
                 else
                 {
