@@ -21,7 +21,6 @@ namespace NezBomber.Library
             status = _status;
             for (int i = 0; i < objects.Length; i++)
                 _objectList.Add(objects[i]);
-            objectList = _objectList;            
         }
     }
 
