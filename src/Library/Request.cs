@@ -1,4 +1,3 @@
-using NezBomber.Library;
 using System;
 
 namespace NezBomber.Library
